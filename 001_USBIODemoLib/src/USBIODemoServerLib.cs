@@ -14,12 +14,29 @@ namespace USBIODemoLib
     [Guid("800C3F48-D539-40C2-B657-B1423D56EAC9")]
     public interface _DUSBIODemo
     {        
+        [DispId(1)]
+        byte GetNo { get; set; }
+        
+        [DispId(2)]
+        byte P1Write { get; set; }
+        
+        [DispId(3)]
+        byte P1Read { get; set; }
+        
         /// <summary>
         /// DispId -552 is the standard dispatch ID for showing the about box.
         /// </summary>
         [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void AboutBox();
+    }
+    
+    [ComImport()]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(((short)(4096)))]
+    [Guid("3F5D9653-2634-4559-8134-B32A02F61547")]
+    public interface _DUSBIODemoEvents
+    {
     }
     
     [CoClass(typeof(USBIODemoClass))]
@@ -35,6 +52,15 @@ namespace USBIODemoLib
     [ComSourceInterfaces("USBIODemoLib._DUSBIODemoEvents\0\0")]
     public class USBIODemoClass : _DUSBIODemo, USBIODemo, _DUSBIODemoEvents_Event
     {
+        [DispId(1)]
+        public virtual extern byte GetNo { get; set; }
+        
+        [DispId(2)]
+        public virtual extern byte P1Write { get; set; }
+        
+        [DispId(3)]
+        public virtual extern byte P1Read { get; set; }
+        
         [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern void AboutBox();
@@ -108,6 +134,19 @@ namespace USBIODemoLib
             // repeated by the garbage collector.
             this.Finalize();
             System.GC.SuppressFinalize(this);
+        }
+        public void Finalize()
+        {
+            // Nothing was connected when Init has not run.
+            if (m_ConnectionPoint == null)
+            {
+                return;
+            }
+            foreach (_DUSBIODemoEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            {
+                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+            }
+            Marshal.ReleaseComObject(m_ConnectionPoint);
         }
     }
 }
