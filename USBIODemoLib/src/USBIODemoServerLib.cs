@@ -10,7 +10,7 @@ namespace USBIODemoLib
     
     [ComImport()]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibType(((short)(4096)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("800C3F48-D539-40C2-B657-B1423D56EAC9")]
     public interface _DUSBIODemo
     {        
@@ -33,7 +33,7 @@ namespace USBIODemoLib
     
     [ComImport()]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibType(((short)(4096)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("3F5D9653-2634-4559-8134-B32A02F61547")]
     public interface _DUSBIODemoEvents
     {
@@ -97,27 +97,11 @@ namespace USBIODemoLib
         private void Init()
         {
             UCOMIConnectionPoint pCP = null;
-            Guid IID_Sink = new Guid(new byte[] {
-                        83,
-                        150,
-                        93,
-                        63,
-                        52,
-                        38,
-                        89,
-                        69,
-                        129,
-                        52,
-                        179,
-                        42,
-                        2,
-                        246,
-                        21,
-                        71});
-            // The 16 bytes above are the interface ID of the event interface; the container
+            Guid IID_Sink = typeof(_DUSBIODemoEvents).GUID;
+            // IID_Sink is the interface ID of the event interface; the container
             // returns the matching connection point, and later advise calls depend on it.
             m_ConnectionPointContainer.FindConnectionPoint(ref IID_Sink, out pCP);
-            m_ConnectionPoint = ((UCOMIConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             // Created here rather than in the constructor, so the sink list and connection point
             // exist only once Init has run.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
